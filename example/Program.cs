@@ -1,4 +1,4 @@
-// The host's part: builds the scenes and plays a frame per typed line.
+// The host's part: builds scenes, plays a frame per typed line.
 using System;
 using System.Linq;
 using UnityEngine;

@@ -41,8 +41,7 @@ public class Move : MonoBehaviour
             spriteRenderer.sprite = sprite2;
             shield = true;
             shieldA = 0;
-            // Each press schedules its own Shield call, so a pending call from an earlier press
-            // ends this shield early.
+            CancelInvoke("Shield");
             Invoke("Shield", 2);
         }
 

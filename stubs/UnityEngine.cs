@@ -1,4 +1,4 @@
-// Stand-in for the Unity engine: what src/ calls, and Engine, which plays its frames.
+// Stand-in for the Unity engine; Engine plays its frames.
 global using Quaternion = System.Numerics.Quaternion;
 global using Vector3 = System.Numerics.Vector3;
 using System.Collections.Generic;
@@ -34,7 +34,6 @@ public static class Engine
         (Input.last, Input.held) = (Input.held, keys);
         frame++;
         objects.ToList().ForEach(o => o.Send("Update"));
-        // Colliders are circles of radius 0.5.
         var colliders = objects.FindAll(o => o.GetComponent<Collider2D>() != null);
         var now = (from a in colliders from b in colliders where a != b && ((a.transform.position - b.transform.position) * new Vector3(1, 1, 0)).Length() < 1 select (a, b)).ToHashSet();
         foreach (var (a, b) in now.Except(touching))
@@ -89,6 +88,7 @@ public class Component
 public class MonoBehaviour : Component
 {
     public void Invoke(string methodName, float time) => Engine.invokes.Add((Engine.frame + (int)(time * 60), gameObject, methodName));
+    public void CancelInvoke(string methodName) => Engine.invokes.RemoveAll(c => c.obj == gameObject && c.method == methodName);
 }
 
 public class Transform

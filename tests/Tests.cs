@@ -49,8 +49,10 @@ public class Tests
     [Fact]
     public void Shield()
     {
-        Shows("player 0.50 shield", 120, "Space", Program.enemy);
-        Shows("player 0.50( gate)?$");
+        Shows("player 0.50 shield", 60, "Space", Program.enemy);
+        Program.Play("");
+        Shows("shield", 61, "Space");
+        Shows("player 0.50( gate)?$", 60);
     }
 
     [Fact]
