@@ -5,7 +5,6 @@ using UnityEngine.UI;
 public class Pew : MonoBehaviour
 {
     float rotation;
-    Vector3 vec;
     float speedDivisor;
     public Transform target;
 
@@ -26,9 +25,8 @@ public class Pew : MonoBehaviour
 
         // Moves 0.1 units per frame along local -x, so the speed depends on the frame rate.
         transform.Translate (Vector3.left / speedDivisor);
-        vec = gameObject.transform.position;
         // Removed once past x 15, to the right of the x -5 spawn point.
-        if(vec.x > 15)
+        if(transform.position.x > 15)
         {
             Destroy(gameObject);
         }
