@@ -23,9 +23,7 @@ public class Create : MonoBehaviour
     {
         if (frameCounter % spawnInterval == 0)
         {
-            var vector = new Vector3(-5, 0.5f, 0);
-            var rotation = new Quaternion(-5, 0, 0, 0);
-            Instantiate(obj, vector, rotation);
+            Instantiate(obj, new Vector3(-5, 0.5f, 0), new Quaternion(-5, 0, 0, 0));
         }
         frameCounter++;
         if(frameCounter % 70 == 0)
