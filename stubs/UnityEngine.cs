@@ -34,6 +34,7 @@ public static class Engine
         (Input.last, Input.held) = (Input.held, keys);
         frame++;
         objects.ToList().ForEach(o => o.Send("Update"));
+        // Colliders are circles of radius 0.5.
         var colliders = objects.FindAll(o => o.GetComponent<Collider2D>() != null);
         var now = (from a in colliders from b in colliders where a != b && ((a.transform.position - b.transform.position) * new Vector3(1, 1, 0)).Length() < 1 select (a, b)).ToHashSet();
         foreach (var (a, b) in now.Except(touching))
